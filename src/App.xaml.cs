@@ -3,7 +3,7 @@ using System;
 
 namespace Bralevan
 {
-	internal partial class BralevanCompilerCore : Window1
+	internal partial class BralevanCompilerCore
 	{
         private string errorMessage;
 		private string text;

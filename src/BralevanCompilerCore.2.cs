@@ -4,7 +4,7 @@ using System.Windows;
 
 namespace Bralevan
 {
-    partial class BralevanCompilerCore : Window1
+    partial class BralevanCompilerCore
     {
         private bool seccendview(string text)
         {

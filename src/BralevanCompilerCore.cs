@@ -2,7 +2,7 @@ using System;
 
 namespace Bralevan
 {
-    internal partial class BralevanCompilerCore : Window1
+    internal partial class BralevanCompilerCore
     {
         //the purpose of First-view is to check the syntax, count the program size and create a labels table.
         private bool firstview(string text)
