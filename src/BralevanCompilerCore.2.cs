@@ -13,7 +13,7 @@ namespace Bralevan
             char[] state = new char[1000];
             char temp;
             int[] level_if = new Int32[200];
-            int[] level_else = new Int32[2];
+            int[] level_else = new Int32[200];
             int[] level_for = new Int32[200];
             int[] level_for_value = new Int32[200];
             int[] level_until = new Int32[200];
@@ -4779,7 +4779,7 @@ namespace Bralevan
                                     else if (token == "gas")
                                     {
                                         if (t1 == 102 || t2 == 102)
-                                            ad = 0x16;
+                                            ad = 0x18;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
                                         {
@@ -4805,7 +4805,7 @@ namespace Bralevan
                                     else if (token == "laser")
                                     {
                                         if (t1 == 102 || t2 == 102)
-                                            ad = 0x16;
+                                            ad = 0x17;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
                                         {
@@ -4831,7 +4831,7 @@ namespace Bralevan
                                     else if (token == "extra")
                                     {
                                         if (t1 == 102 || t2 == 102)
-                                            ad = 0x16;
+                                            ad = 0x13;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
                                         {

@@ -416,8 +416,8 @@ namespace Bralevan
                             optic4_p2.Visibility = Visibility.Visible;
                             port2_select = true;
                             line_count++;
-                            if (line_count == 1) { lastline1 = "optic4_p2"; p1 = 51; chip1 = "ultrasonic"; }
-                            else { lastline2 = "optic4_p2"; p2 = 51; chip2 = "ultrasonic"; }
+                            if (line_count == 1) { lastline1 = "optic4_p2"; p1 = 51; chip1 = "optic4"; }
+                            else { lastline2 = "optic4_p2"; p2 = 51; chip2 = "optic4"; }
                         }
                         else { MessageBox.Show("You can't choose this module again", "Error", MessageBoxButton.OK, MessageBoxImage.Error); }
                         break;
@@ -546,8 +546,8 @@ namespace Bralevan
                             optic4_p1.Visibility = Visibility.Visible;
                             port1_select = true;
                             line_count++;
-                            if (line_count == 1) { lastline1 = "optic4_p1"; p1 = 52; chip1 = "ultrasonic"; }
-                            else { lastline2 = "optic4_p1"; p2 = 52; chip2 = "ultrasonic"; }
+                            if (line_count == 1) { lastline1 = "optic4_p1"; p1 = 52; chip1 = "optic4"; }
+                            else { lastline2 = "optic4_p1"; p2 = 52; chip2 = "optic4"; }
                         }
                         else { MessageBox.Show("You can't choose this module again", "Error", MessageBoxButton.OK, MessageBoxImage.Error); }
                         break;
@@ -979,7 +979,7 @@ namespace Bralevan
                         break;
                 }
             }
-            if(line_count<2)ok_btn.IsEnabled = true;
+            if(line_count<2)ok_btn.IsEnabled = false;
             // With nothing left to undo, Back is disabled again until a new connection is made.
             if(line_count == 0)back_btn.IsEnabled = false;
         }
