@@ -342,7 +342,7 @@ namespace Bralevan
 						while (inputpc < text.Length && (text[inputpc]==' ' || text[inputpc]=='\t')) inputpc++;
 						break;
 					case '\r':
-						while (inputpc < text.Length && text[inputpc]=='\r') inputpc++;
+						inputpc++;
 						return "endln";
 					case '.' :
 					case ',' :

@@ -5345,6 +5345,8 @@ namespace Bralevan
                         errormessage(token, "Label", "miss \":\"", 1);
                     }
                 }
+                else if (temp == 'e')
+                    endlinecount++;
             }
             #region errormessage
             if (error == 0)

@@ -38,7 +38,8 @@ namespace Bralevan
             while ((token = nexttoken(text, ref inputpc)) != "end")
             {
                 // Only the first token of a line is classified here; 'c' command, 'r' register,
-                // 'u' label, and lines starting with any other type are skipped silently.
+                // 'u' label, 'e' a blank line that is only counted, and lines starting with any
+                // other type are skipped silently.
                 ttype = tokentype(token);//find out the token type
                 if (ttype == 'c')//if it's a command.
                 {
@@ -53,8 +54,7 @@ namespace Bralevan
                         {
                             token = nexttoken(text, ref inputpc);//speed 
                             // An 'o' token after the motor number is a speed type and must be
-                            // followed by a time number; without the time the line adds nothing
-                            // and reports nothing here.
+                            // followed by a time number.
                             if (tokentype(token) == 'o')//speed type digital
                             {
                                 token = nexttoken(text, ref inputpc);//match the time to turn the motor
@@ -70,6 +70,7 @@ namespace Bralevan
                                     }
                                     else errormessage(token, "motor", "miss Enter", 3);
                                 }
+                                else errormessage(token, "motor", "this parametr should be a number", 3);
                             }
                             else if (tokentype(token) == 'i')//it's a number
                             {
@@ -125,6 +126,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "motor", "miss Enter", 3);
                                         }
+                                        else errormessage(token, "motor", "this parametr should be a number", 3);
                                     }
                                     else if (tokentype(token) == 'i')//it's a number
                                     {
@@ -277,8 +279,8 @@ namespace Bralevan
                             else_flag++;
                             // Slot if_sym is cleared to 0 by every if-type command, so the first
                             // else after an if passes and marks the slot; a second else before the
-                            // next if at this depth fails.
-                            if (else_flag_array[if_sym] == 0)
+                            // next if at this depth, or an else with no open if, fails.
+                            if (if_sym > 0 && else_flag_array[if_sym] == 0)
                             {
                                 // else adds one 4-byte word.
                                 pc += 4;
@@ -951,7 +953,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "ifultrasonic", "miss enter", 4);
                                         }
-
+                                        else errormessage(token, "ifultrasonic", "miss then", 3);
                                     }
                                     else errormessage(token, "ifultrasonic", "re.num", 3);
                                 }
@@ -1003,7 +1005,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "iftemp", "miss enter", 4);
                                         }
-
+                                        else errormessage(token, "iftemp", "miss then", 3);
                                     }
                                     else errormessage(token, "iftemp", "re.num", 3);
                                 }
@@ -1055,7 +1057,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "ifgas", "miss enter", 4);
                                         }
-
+                                        else errormessage(token, "ifgas", "miss then", 3);
                                     }
                                     else errormessage(token, "ifgas", "re.num", 3);
                                 }
@@ -1107,7 +1109,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "iflaser", "miss enter", 4);
                                         }
-
+                                        else errormessage(token, "iflaser", "miss then", 3);
                                     }
                                     else errormessage(token, "iflaser", "re.num", 3);
                                 }
@@ -1159,7 +1161,7 @@ namespace Bralevan
                                             }
                                             else errormessage(token, "ifextra", "miss enter", 4);
                                         }
-
+                                        else errormessage(token, "ifextra", "miss then", 3);
                                     }
                                     else errormessage(token, "ifextra", "re.num", 3);
                                 }
@@ -1859,6 +1861,7 @@ namespace Bralevan
                                         }
                                         else errormessage(token, "math commands", "servo. ", 2);
                                     }
+                                    else errormessage(token, "math commands", "unknown command ", 2);
                                 }
                                 else if (tokentype(token) == 'p')
                                 {
@@ -1943,6 +1946,8 @@ namespace Bralevan
                     else errormessage(token, "Label", "miss \":\"", 1);
 
                 }//if were label
+                else if (ttype == 'e')
+                    endlinecount++;
             }
             // Block balance is checked only when no line error was reported, so a line error is
             // never followed by an extra mismatch message.

@@ -56,6 +56,27 @@ namespace Bralevan.Tests
         }
 
         [Fact]
+        public void FirstPassReportsLinesThatMissAPart()
+        {
+            // "wait" fails the first pass, so the second pass does not run and the other lines
+            // are reported only when the first pass checks them.
+            BralevanCompilerCore core = Compiled(0, 0, "wait", "motor 1 + x", "motor r.1 + x", "r.1 = motor",
+                "ifultrasonic > r.1", "iftemp > r.1", "ifgas > r.1", "iflaser > r.1", "ifextra > r.1",
+                "endif", "endif", "endif", "endif", "endif");
+            Assert.False(core.Compile());
+            Assert.Equal(9, core.ErrorCount);
+            string[] expected = {
+                "command=wait  this parametr should be a number or register",
+                "command=motor  this parametr should be a number", "command=motor  this parametr should be a number",
+                "command=math commands  unknown command ", "command=ifultrasonic  miss then", "command=iftemp  miss then",
+                "command=ifgas  miss then", "command=iflaser  miss then", "command=ifextra  miss then" };
+            string[] reported = core.ErrorMessage.Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < expected.Length; i++)
+                Assert.Contains(string.Format("error line:{0} ", i + 1), reported[i]);
+            Assert.Equal(expected, reported.Select(line => line.Substring(line.IndexOf("command="))));
+        }
+
+        [Fact]
         public void GotoTakesTheLabelsAddress()
         {
             // 16 lines of 16 bytes put the forward label past 255, so both address bytes count.
@@ -99,6 +120,10 @@ namespace Bralevan.Tests
             BralevanCompilerCore unmatched = Compiled(0, 0, "endif");
             Assert.False(unmatched.Compile());
             Assert.Contains("command=endif  miss match endif", unmatched.ErrorMessage);
+
+            BralevanCompilerCore elseAfter = Compiled(0, 0, "endif", "else");
+            Assert.False(elseAfter.Compile());
+            Assert.Contains("command=else  miss match else", elseAfter.ErrorMessage);
         }
 
         [Fact]
