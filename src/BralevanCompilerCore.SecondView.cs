@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Controls;
-using System.Windows;
 
 namespace Bralevan
 {
@@ -2504,7 +2502,7 @@ namespace Bralevan
                                                             else
                                                             {
                                                                 program[pc] = 186;
-                                                                program[pc + 1] = (byte)reg3;
+                                                                program[pc + 1] = reg3;
                                                                 program[pc + 2] = reg1;
                                                                 program[pc + 3] = 255;
                                                                 program[pc + 4] = 0;
@@ -2513,8 +2511,8 @@ namespace Bralevan
                                                                 program[pc + 7] = (byte)(c2 / 256);
                                                                 pc += 8;
                                                                 program[pc] = 185;
-                                                                program[pc + 1] = (byte)reg4;
-                                                                program[pc + 2] = (byte)reg1;
+                                                                program[pc + 1] = reg4;
+                                                                program[pc + 2] = reg1;
                                                                 program[pc + 3] = 255;
                                                                 program[pc + 4] = 0;
                                                                 program[pc + 5] = 0;
@@ -2640,7 +2638,7 @@ namespace Bralevan
                                                                     else
                                                                     {
                                                                         program[pc] = 186;
-                                                                        program[pc + 1] = (byte)reg3;
+                                                                        program[pc + 1] = reg3;
                                                                         program[pc + 2] = reg1;
                                                                         program[pc + 3] = 255;
                                                                         program[pc + 4] = 0;
@@ -2649,7 +2647,7 @@ namespace Bralevan
                                                                         program[pc + 7] = (byte)(c2 / 256);
                                                                         pc += 8;
                                                                         program[pc] = 185;
-                                                                        program[pc + 1] = (byte)reg4;
+                                                                        program[pc + 1] = reg4;
                                                                         program[pc + 2] = reg1;
                                                                         program[pc + 3] = 255;
                                                                         program[pc + 4] = 0;
@@ -2659,8 +2657,8 @@ namespace Bralevan
                                                                         pc += 8;
                                                                         speed = 256;
                                                                         program[pc] = 186;
-                                                                        program[pc + 1] = (byte)reg5;
-                                                                        program[pc + 2] = (byte)reg2;
+                                                                        program[pc + 1] = reg5;
+                                                                        program[pc + 2] = reg2;
                                                                         program[pc + 3] = 255;
                                                                         program[pc + 4] = 0;
                                                                         program[pc + 5] = 0;
@@ -2692,7 +2690,7 @@ namespace Bralevan
                                                                         if (num == 2)
                                                                             program[pc + 3] = reg2;
                                                                         else if (num == 1)
-                                                                            program[pc + 3] = (byte)reg5;
+                                                                            program[pc + 3] = reg5;
                                                                         pc += 4;
                                                                         for (b1 = 0; b1 < tab_index; b1++)
                                                                         {
@@ -2729,7 +2727,7 @@ namespace Bralevan
                                                                         program[pc + 1] = 15;
                                                                         program[pc + 2] = (byte)num;
                                                                         if (num == 2)
-                                                                            program[pc + 3] = (byte)reg5;
+                                                                            program[pc + 3] = reg5;
                                                                         else if (num == 1)
                                                                             program[pc + 3] = reg2;
                                                                         pc += 4;
@@ -2845,7 +2843,7 @@ namespace Bralevan
                                         {
                                             endlinecount++;
                                             program[pc] = 202;
-                                            program[pc + 1] = (byte)rel;
+                                            program[pc + 1] = rel;
                                             if (u == 2)
                                                 program[pc + 2] = 0xFF;
                                             else if (u == 1)
@@ -2885,12 +2883,12 @@ namespace Bralevan
                                             {
                                                 endlinecount++;
                                                 program[pc] = 202;
-                                                program[pc + 1] = (byte)rel;
+                                                program[pc + 1] = rel;
                                                 if (u == 2)
                                                     program[pc + 2] = 0xFF;
                                                 else if (u == 1)
                                                     program[pc + 2] = 0x00;
-                                                program[pc + 3] = (byte)reg1;
+                                                program[pc + 3] = reg1;
                                                 program[pc + 4] = 0;
                                                 program[pc + 5] = 0;
                                                 program[pc + 6] = 0;
@@ -2959,7 +2957,7 @@ namespace Bralevan
                                         {
                                             endlinecount++;
                                             program[pc] = 182;
-                                            program[pc + 1] = (byte)rel;
+                                            program[pc + 1] = rel;
                                             program[pc + 2] = (byte)p;
                                             program[pc + 3] = 255;
                                             program[pc + 4] = 0;
@@ -3002,7 +3000,7 @@ namespace Bralevan
                                                 else
                                                 {
                                                     program[pc] = 182;
-                                                    program[pc + 1] = (byte)rel;
+                                                    program[pc + 1] = rel;
                                                     program[pc + 2] = (byte)p;
                                                     program[pc + 3] = (byte)reg1;
                                                     program[pc + 4] = 0;
@@ -3073,7 +3071,7 @@ namespace Bralevan
                                         {
                                             endlinecount++;
                                             program[pc] = 182;
-                                            program[pc + 1] = (byte)rel;
+                                            program[pc + 1] = rel;
                                             program[pc + 2] = (byte)m;
                                             program[pc + 3] = 255;
                                             program[pc + 4] = 0;
@@ -3116,7 +3114,7 @@ namespace Bralevan
                                                 else
                                                 {
                                                     program[pc] = 182;
-                                                    program[pc + 1] = (byte)rel;
+                                                    program[pc + 1] = rel;
                                                     program[pc + 2] = (byte)m;
                                                     program[pc + 3] = (byte)reg1;
                                                     program[pc + 4] = 0;
@@ -3187,7 +3185,7 @@ namespace Bralevan
                                         {
                                             endlinecount++;
                                             program[pc] = 182;
-                                            program[pc + 1] = (byte)rel;
+                                            program[pc + 1] = rel;
                                             program[pc + 2] = (byte)m;
                                             program[pc + 3] = 255;
                                             program[pc + 4] = 0;
@@ -3230,7 +3228,7 @@ namespace Bralevan
                                                 else
                                                 {
                                                     program[pc] = 182;
-                                                    program[pc + 1] = (byte)rel;
+                                                    program[pc + 1] = rel;
                                                     program[pc + 2] = (byte)m;
                                                     program[pc + 3] = (byte)reg1;
                                                     program[pc + 4] = 0;
@@ -3301,7 +3299,7 @@ namespace Bralevan
                                         {
                                             endlinecount++;
                                             program[pc] = 182;
-                                            program[pc + 1] = (byte)rel;
+                                            program[pc + 1] = rel;
                                             program[pc + 2] = (byte)m;
                                             program[pc + 3] = 255;
                                             program[pc + 4] = 0;
@@ -3344,7 +3342,7 @@ namespace Bralevan
                                                 else
                                                 {
                                                     program[pc] = 182;
-                                                    program[pc + 1] = (byte)rel;
+                                                    program[pc + 1] = rel;
                                                     program[pc + 2] = (byte)m;
                                                     program[pc + 3] = (byte)reg1;
                                                     program[pc + 4] = 0;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
-using System.Drawing.Drawing2D;
 
 namespace Bralevan
 {
