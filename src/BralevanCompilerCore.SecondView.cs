@@ -5324,7 +5324,6 @@ namespace Bralevan
                 }
                 else if (temp == 'u')
                 {
-                    string u1 = token;
                     token = nexttoken(text, ref inputpc);
                     if (token == ":")
                     {

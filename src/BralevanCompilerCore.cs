@@ -6,17 +6,15 @@ namespace Bralevan
 	{
         private string errorMessage;
 		private string text;
-        private string lastText;
         labtab[] tab;
 		private byte[] program;
 		private int inputpc = 0;
-        public int temp1 = 0, t1 = 0, t2 = 0;
+        public int t1 = 0, t2 = 0;
 		private int error = 0;
 		private int pc = 0;
 		private int endlinecount = 0;
         private int tab_index = 0;
-        private int send_pc = 0;
-        public int testpc = 0, testpc1 = 0;
+        public int testpc = 0;
 
         public BralevanCompilerCore(string code, int pa1 = 0, int pa2 = 0)
 		{
@@ -54,8 +52,6 @@ namespace Bralevan
 
                 if(seccendview(text)==true)
                 {
-                    testpc1 = pc;
-
                     // testpc is taken after the first pass and pc after the second. Both passes
                     // must emit the same number of bytes, otherwise addresses recorded in the
                     // first pass would not match the final output.

@@ -78,7 +78,6 @@ namespace Bralevan
             InitializeComponent();
             // The codes are stored unchanged, so OK passes on the same values unless they are
             // edited here.
-            p1 = 0; p2 = 0;
             p1 = pi1; p2 = pi2;
             // Each case shows the matching polyline, marks its socket as used, and puts the module
             // into the first free slot, judged by whether lastline1 is still empty.
