@@ -9,7 +9,7 @@ namespace Bralevan
         {
             // if_sym is the depth of open if-type blocks and for_index the depth of open for
             // blocks; both must be back at 0 when the text ends or the pass fails.
-            int if_sym, for_index, else_flag, challis;//if_sym->stack check.
+            int if_sym, for_index, else_flag, reg_index;//if_sym->stack check.
             // One slot per if nesting depth, indexed by if_sym; a slot set to 1 means that depth
             // has already had its else, so a second else at the same depth is reported.
             char[] else_flag_array = new char[1000];//this tab check the match else
@@ -1218,7 +1218,7 @@ namespace Bralevan
                                             {
                                                 // Reads the register index as an int; the value is
                                                 // not used anywhere else in this method.
-                                                challis = getint(token);
+                                                reg_index = getint(token);
                                                 token = nexttoken(text, ref inputpc);
                                                 if (token == "then")
                                                 {

@@ -9,7 +9,7 @@ namespace Bralevan
             #region variable
             int for_level, level, level_p, level_u;
             char[] state = new char[1000];
-            char temp;
+            char ttype;
             int[] level_if = new Int32[200];
             int[] level_else = new Int32[200];
             int[] level_for = new Int32[200];
@@ -29,8 +29,8 @@ namespace Bralevan
 
             while ((token = nexttoken(text, ref inputpc)) != "end")
             {
-                temp = tokentype(token);
-                if (temp == 'c')
+                ttype = tokentype(token);
+                if (ttype == 'c')
                 {
                     if (String.Compare(token, "motor", true) == 0)
                     {
@@ -726,30 +726,30 @@ namespace Bralevan
                                 {
                                     if (num == 1)
                                     {
-                                        if (t1 == 62 || t2 == 62)
+                                        if (p1 == 62 || p2 == 62)
                                             port = 24;
-                                        else if (t1 == 61 || t2 == 61)
+                                        else if (p1 == 61 || p2 == 61)
                                             port = 28;
                                     }
                                     else if (num == 2)
                                     {
-                                        if (t1 == 62 || t2 == 62)
+                                        if (p1 == 62 || p2 == 62)
                                             port = 19;
-                                        else if (t1 == 61 || t2 == 61)
+                                        else if (p1 == 61 || p2 == 61)
                                             port = 25;
                                     }
                                     else if (num == 3)
                                     {
-                                        if (t1 == 62 || t2 == 62)
+                                        if (p1 == 62 || p2 == 62)
                                             port = 22;
-                                        else if (t1 == 61 || t2 == 61)
+                                        else if (p1 == 61 || p2 == 61)
                                             port = 26;
                                     }
                                     else if (num == 4)
                                     {
-                                        if (t1 == 62 || t2 == 62)
+                                        if (p1 == 62 || p2 == 62)
                                             port = 23;
-                                        else if (t1 == 61 || t2 == 61)
+                                        else if (p1 == 61 || p2 == 61)
                                             port = 27;
                                     }
                                     token = nexttoken(text, ref inputpc);
@@ -823,16 +823,16 @@ namespace Bralevan
                                 {
                                     if (num == 1)
                                     {
-                                        if (t1 == 22 || t2 == 22)
+                                        if (p1 == 22 || p2 == 22)
                                             port = 24;
-                                        else if (t1 == 21 || t2 == 21)
+                                        else if (p1 == 21 || p2 == 21)
                                             port = 28;
                                     }
                                     else if (num == 2)
                                     {
-                                        if (t1 == 22 || t2 == 22)
+                                        if (p1 == 22 || p2 == 22)
                                             port = 19;
-                                        else if (t1 == 21 || t2 == 21)
+                                        else if (p1 == 21 || p2 == 21)
                                             port = 25;
                                     }
                                     token = nexttoken(text, ref inputpc);
@@ -2117,35 +2117,35 @@ namespace Bralevan
                                 int i1 = 0;
                                 if (num == 1)
                                 {
-                                    if (t1 == 92)
+                                    if (p1 == 92)
                                         i1 = 22;
-                                    else if (t2 == 92)
+                                    else if (p2 == 92)
                                         i1 = 22;
-                                    else if (t1 == 91)
+                                    else if (p1 == 91)
                                         i1 = 26;
-                                    else if (t2 == 91)
+                                    else if (p2 == 91)
                                         i1 = 26;
                                 }
                                 else if (num == 2)
                                 {
-                                    if (t1 == 92)
+                                    if (p1 == 92)
                                         i1 = 24;
-                                    else if (t2 == 92)
+                                    else if (p2 == 92)
                                         i1 = 24;
-                                    else if (t1 == 91)
+                                    else if (p1 == 91)
                                         i1 = 28;
-                                    else if (t2 == 91)
+                                    else if (p2 == 91)
                                         i1 = 28;
                                 }
                                 else if (num == 3)
                                 {
-                                    if (t1 == 91)
+                                    if (p1 == 91)
                                         i1 = 22;
-                                    else if (t2 == 91)
+                                    else if (p2 == 91)
                                         i1 = 22;
-                                    else if (t1 == 92)
+                                    else if (p1 == 92)
                                         i1 = 26;
-                                    else if (t2 == 92)
+                                    else if (p2 == 92)
                                         i1 = 26;
                                 }
                                 token = nexttoken(text, ref inputpc);
@@ -2820,9 +2820,9 @@ namespace Bralevan
                         if (token == ">" || token == "<")
                         {
                             int u = 0;
-                            if (t1 == 51 || t2 == 51)
+                            if (p1 == 51 || p2 == 51)
                                 u = 0x01;
-                            else if (t1 == 52 || t2 == 52)
+                            else if (p1 == 52 || p2 == 52)
                                 u = 0x02;
                             byte rel = (byte)getint(token);
                             token = nexttoken(text, ref inputpc);
@@ -2935,7 +2935,7 @@ namespace Bralevan
                         if (token == ">" || token == "<")
                         {
                             int p = 0;
-                            if (t1 == 102 || t2 == 102)
+                            if (p1 == 102 || p2 == 102)
                                 p = 0x16;
                             byte rel = (byte)getint(token);
                             token = nexttoken(text, ref inputpc);
@@ -3050,7 +3050,7 @@ namespace Bralevan
                         if (token == ">" || token == "<")
                         {
                             int m = 0;
-                            if (t1 == 102 || t2 == 102)
+                            if (p1 == 102 || p2 == 102)
                                 m = 0x18;
                             byte rel = (byte)getint(token);
                             token = nexttoken(text, ref inputpc);
@@ -3164,7 +3164,7 @@ namespace Bralevan
                         if (token == ">" || token == "<")
                         {
                             int m = 0;
-                            if (t1 == 102 || t2 == 102)
+                            if (p1 == 102 || p2 == 102)
                                 m = 0x17;
                             byte rel = (byte)getint(token);
                             token = nexttoken(text, ref inputpc);
@@ -3278,7 +3278,7 @@ namespace Bralevan
                         if (token == ">" || token == "<")
                         {
                             int m = 0;
-                            if (t1 == 102 || t2 == 102)
+                            if (p1 == 102 || p2 == 102)
                                 m = 0x13;
                             byte rel = (byte)getint(token);
                             token = nexttoken(text, ref inputpc);
@@ -3567,30 +3567,30 @@ namespace Bralevan
                                     int da = 0;
                                     if (num1 == 1)
                                     {
-                                        if (t1 == 42 || t2 == 42)
+                                        if (p1 == 42 || p2 == 42)
                                             da = 22;
-                                        else if (t1 == 41 || t2 == 41)
+                                        else if (p1 == 41 || p2 == 41)
                                             da = 26;
                                     }
                                     else if (num1 == 2)
                                     {
-                                        if (t1 == 42 || t2 == 42)
+                                        if (p1 == 42 || p2 == 42)
                                             da = 23;
-                                        else if (t1 == 41 || t2 == 41)
+                                        else if (p1 == 41 || p2 == 41)
                                             da = 27;
                                     }
                                     else if (num1 == 3)
                                     {
-                                        if (t1 == 42 || t2 == 42)
+                                        if (p1 == 42 || p2 == 42)
                                             da = 24;
-                                        else if (t1 == 41 || t2 == 41)
+                                        else if (p1 == 41 || p2 == 41)
                                             da = 28;
                                     }
                                     else if (num1 == 4)
                                     {
-                                        if (t1 == 42 || t2 == 42)
+                                        if (p1 == 42 || p2 == 42)
                                             da = 19;
-                                        else if (t1 == 41 || t2 == 41)
+                                        else if (p1 == 41 || p2 == 41)
                                             da = 25;
                                     }
                                     token = nexttoken(text, ref inputpc);
@@ -3724,16 +3724,16 @@ namespace Bralevan
                                 int da = 0;
                                 if (num1 == 1)
                                 {
-                                    if (t1 == 22 || t2 == 22)
+                                    if (p1 == 22 || p2 == 22)
                                         da = 22;
-                                    else if (t1 == 21 || t2 == 21)
+                                    else if (p1 == 21 || p2 == 21)
                                         da = 26;
                                 }
                                 else if (num1 == 2)
                                 {
-                                    if (t1 == 22 || t2 == 22)
+                                    if (p1 == 22 || p2 == 22)
                                         da = 19;
-                                    else if (t1 == 21 || t2 == 21)
+                                    else if (p1 == 21 || p2 == 21)
                                         da = 25;
                                 }
                                 token = nexttoken(text, ref inputpc);
@@ -3866,30 +3866,30 @@ namespace Bralevan
                                 int da = 0;
                                 if (num1 == 1)
                                 {
-                                    if (t1 == 52 || t2 == 52)
+                                    if (p1 == 52 || p2 == 52)
                                         da = 22;
-                                    else if (t1 == 51 || t2 == 51)
+                                    else if (p1 == 51 || p2 == 51)
                                         da = 26;
                                 }
                                 else if (num1 == 2)
                                 {
-                                    if (t1 == 52 || t2 == 52)
+                                    if (p1 == 52 || p2 == 52)
                                         da = 23;
-                                    else if (t1 == 51 || t2 == 51)
+                                    else if (p1 == 51 || p2 == 51)
                                         da = 27;
                                 }
                                 else if (num1 == 3)
                                 {
-                                    if (t1 == 52 || t2 == 52)
+                                    if (p1 == 52 || p2 == 52)
                                         da = 24;
-                                    else if (t1 == 51 || t2 == 51)
+                                    else if (p1 == 51 || p2 == 51)
                                         da = 28;
                                 }
                                 else if (num1 == 4)
                                 {
-                                    if (t1 == 52 || t2 == 52)
+                                    if (p1 == 52 || p2 == 52)
                                         da = 19;
-                                    else if (t1 == 51 || t2 == 51)
+                                    else if (p1 == 51 || p2 == 51)
                                         da = 25;
                                 }
                                 token = nexttoken(text, ref inputpc);
@@ -4019,16 +4019,16 @@ namespace Bralevan
                             int da = 0;
                             if (num1 == 13)
                             {
-                                if (t1 == 12 || t2 == 12)
+                                if (p1 == 12 || p2 == 12)
                                     da = 24;
-                                else if (t1 == 11 || t2 == 11)
+                                else if (p1 == 11 || p2 == 11)
                                     da = 28;
                             }
                             else if (num1 == 12)
                             {
-                                if (t1 == 12 || t2 == 12)
+                                if (p1 == 12 || p2 == 12)
                                     da = 12;
-                                else if (t1 == 11 || t2 == 11)
+                                else if (p1 == 11 || p2 == 11)
                                     da = 12;
                             }
                             token = nexttoken(text, ref inputpc);
@@ -4096,30 +4096,30 @@ namespace Bralevan
                                     int da = 0;
                                     if (num1 == 1)
                                     {
-                                        if (t1 == 32 || t2 == 32)
+                                        if (p1 == 32 || p2 == 32)
                                             da = 19;
-                                        else if (t1 == 31 || t2 == 31)
+                                        else if (p1 == 31 || p2 == 31)
                                             da = 25;
                                     }
                                     else if (num1 == 2)
                                     {
-                                        if (t1 == 32 || t2 == 32)
+                                        if (p1 == 32 || p2 == 32)
                                             da = 22;
-                                        else if (t1 == 31 || t2 == 31)
+                                        else if (p1 == 31 || p2 == 31)
                                             da = 26;
                                     }
                                     else if (num1 == 3)
                                     {
-                                        if (t1 == 32 || t2 == 32)
+                                        if (p1 == 32 || p2 == 32)
                                             da = 24;
-                                        else if (t1 == 31 || t2 == 31)
+                                        else if (p1 == 31 || p2 == 31)
                                             da = 28;
                                     }
                                     else if (num1 == 4)
                                     {
-                                        if (t1 == 32 || t2 == 32)
+                                        if (p1 == 32 || p2 == 32)
                                             da = 23;
-                                        else if (t1 == 31 || t2 == 31)
+                                        else if (p1 == 31 || p2 == 31)
                                             da = 27;
                                     }
                                     token = nexttoken(text, ref inputpc);
@@ -4259,30 +4259,30 @@ namespace Bralevan
                                     int da = 0;
                                     if (num1 == 1)
                                     {
-                                        if (t1 == 72 || t2 == 72)
+                                        if (p1 == 72 || p2 == 72)
                                             da = 22;
-                                        else if (t1 == 71 || t2 == 71)
+                                        else if (p1 == 71 || p2 == 71)
                                             da = 26;
                                     }
                                     else if (num1 == 2)
                                     {
-                                        if (t1 == 72 || t2 == 72)
+                                        if (p1 == 72 || p2 == 72)
                                             da = 19;
-                                        else if (t1 == 71 || t2 == 71)
+                                        else if (p1 == 71 || p2 == 71)
                                             da = 25;
                                     }
                                     else if (num1 == 3)
                                     {
-                                        if (t1 == 72 || t2 == 72)
+                                        if (p1 == 72 || p2 == 72)
                                             da = 24;
-                                        else if (t1 == 71 || t2 == 71)
+                                        else if (p1 == 71 || p2 == 71)
                                             da = 28;
                                     }
                                     else if (num1 == 4)
                                     {
-                                        if (t1 == 72 || t2 == 72)
+                                        if (p1 == 72 || p2 == 72)
                                             da = 23;
-                                        else if (t1 == 71 || t2 == 71)
+                                        else if (p1 == 71 || p2 == 71)
                                             da = 27;
                                     }
                                     token = nexttoken(text, ref inputpc);
@@ -4403,7 +4403,7 @@ namespace Bralevan
                     }
 
                 }
-                else if (temp == 'r')
+                else if (ttype == 'r')
                 {
                     token = nexttoken(text, ref inputpc);
                     if (token == ".")
@@ -4750,7 +4750,7 @@ namespace Bralevan
                                     }
                                     else if (token == "temp")
                                     {
-                                        if (t1 == 102 || t2 == 102)
+                                        if (p1 == 102 || p2 == 102)
                                             ad = 0x16;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
@@ -4776,7 +4776,7 @@ namespace Bralevan
                                     }
                                     else if (token == "gas")
                                     {
-                                        if (t1 == 102 || t2 == 102)
+                                        if (p1 == 102 || p2 == 102)
                                             ad = 0x18;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
@@ -4802,7 +4802,7 @@ namespace Bralevan
                                     }
                                     else if (token == "laser")
                                     {
-                                        if (t1 == 102 || t2 == 102)
+                                        if (p1 == 102 || p2 == 102)
                                             ad = 0x17;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
@@ -4828,7 +4828,7 @@ namespace Bralevan
                                     }
                                     else if (token == "extra")
                                     {
-                                        if (t1 == 102 || t2 == 102)
+                                        if (p1 == 102 || p2 == 102)
                                             ad = 0x13;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
@@ -4854,9 +4854,9 @@ namespace Bralevan
                                     }
                                     else if (token == "ultrasonic")
                                     {
-                                        if (t1 == 51 || t2 == 51)
+                                        if (p1 == 51 || p2 == 51)
                                             ad = 0x01;
-                                        else if (t1 == 52 || t2 == 52)
+                                        else if (p1 == 52 || p2 == 52)
                                             ad = 0x02;
                                         token = nexttoken(text, ref inputpc);
                                         if (tokentype(token) == 'e')
@@ -4901,30 +4901,30 @@ namespace Bralevan
                                                     ad = 0;
                                                     if (nu == 1)
                                                     {
-                                                        if (t1 == 42 || t2 == 42)
+                                                        if (p1 == 42 || p2 == 42)
                                                             ad = 22;
-                                                        else if (t1 == 41 || t2 == 41)
+                                                        else if (p1 == 41 || p2 == 41)
                                                             ad = 26;
                                                     }
                                                     else if (nu == 2)
                                                     {
-                                                        if (t1 == 42 || t2 == 42)
+                                                        if (p1 == 42 || p2 == 42)
                                                             ad = 23;
-                                                        else if (t1 == 41 || t2 == 41)
+                                                        else if (p1 == 41 || p2 == 41)
                                                             ad = 27;
                                                     }
                                                     else if (nu == 3)
                                                     {
-                                                        if (t1 == 42 || t2 == 42)
+                                                        if (p1 == 42 || p2 == 42)
                                                             ad = 24;
-                                                        else if (t1 == 41 || t2 == 41)
+                                                        else if (p1 == 41 || p2 == 41)
                                                             ad = 28;
                                                     }
                                                     else if (nu == 4)
                                                     {
-                                                        if (t1 == 42 || t2 == 42)
+                                                        if (p1 == 42 || p2 == 42)
                                                             ad = 19;
-                                                        else if (t1 == 41 || t2 == 41)
+                                                        else if (p1 == 41 || p2 == 41)
                                                             ad = 25;
                                                     }
                                                     token = nexttoken(text, ref inputpc);
@@ -4978,30 +4978,30 @@ namespace Bralevan
                                                     ad = 0;
                                                     if (nu == 1)
                                                     {
-                                                        if (t1 == 32 || t2 == 32)
+                                                        if (p1 == 32 || p2 == 32)
                                                             ad = 19;
-                                                        else if (t1 == 31 || t2 == 31)
+                                                        else if (p1 == 31 || p2 == 31)
                                                             ad = 25;
                                                     }
                                                     else if (nu == 2)
                                                     {
-                                                        if (t1 == 32 || t2 == 32)
+                                                        if (p1 == 32 || p2 == 32)
                                                             ad = 22;
-                                                        else if (t1 == 31 || t2 == 31)
+                                                        else if (p1 == 31 || p2 == 31)
                                                             ad = 26;
                                                     }
                                                     else if (nu == 3)
                                                     {
-                                                        if (t1 == 32 || t2 == 32)
+                                                        if (p1 == 32 || p2 == 32)
                                                             ad = 24;
-                                                        else if (t1 == 31 || t2 == 31)
+                                                        else if (p1 == 31 || p2 == 31)
                                                             ad = 28;
                                                     }
                                                     else if (nu == 4)
                                                     {
-                                                        if (t1 == 32 || t2 == 32)
+                                                        if (p1 == 32 || p2 == 32)
                                                             ad = 23;
-                                                        else if (t1 == 31 || t2 == 31)
+                                                        else if (p1 == 31 || p2 == 31)
                                                             ad = 27;
                                                     }
                                                     token = nexttoken(text, ref inputpc);
@@ -5055,30 +5055,30 @@ namespace Bralevan
                                                     ad = 0;
                                                     if (nu == 1)
                                                     {
-                                                        if (t1 == 72 || t2 == 72)
+                                                        if (p1 == 72 || p2 == 72)
                                                             ad = 22;
-                                                        else if (t1 == 71 || t2 == 71)
+                                                        else if (p1 == 71 || p2 == 71)
                                                             ad = 26;
                                                     }
                                                     else if (nu == 2)
                                                     {
-                                                        if (t1 == 72 || t2 == 72)
+                                                        if (p1 == 72 || p2 == 72)
                                                             ad = 19;
-                                                        else if (t1 == 71 || t2 == 71)
+                                                        else if (p1 == 71 || p2 == 71)
                                                             ad = 25;
                                                     }
                                                     else if (nu == 3)
                                                     {
-                                                        if (t1 == 72 || t2 == 72)
+                                                        if (p1 == 72 || p2 == 72)
                                                             ad = 24;
-                                                        else if (t1 == 71 || t2 == 71)
+                                                        else if (p1 == 71 || p2 == 71)
                                                             ad = 28;
                                                     }
                                                     else if (nu == 4)
                                                     {
-                                                        if (t1 == 72 || t2 == 72)
+                                                        if (p1 == 72 || p2 == 72)
                                                             ad = 23;
-                                                        else if (t1 == 71 || t2 == 71)
+                                                        else if (p1 == 71 || p2 == 71)
                                                             ad = 27;
                                                     }
                                                     token = nexttoken(text, ref inputpc);
@@ -5132,24 +5132,24 @@ namespace Bralevan
                                                     ad = 0;
                                                     if (nu == 1)
                                                     {
-                                                        if (t1 == 92)
+                                                        if (p1 == 92)
                                                             ad = 22;
-                                                        else if (t2 == 92)
+                                                        else if (p2 == 92)
                                                             ad = 22;
-                                                        else if (t1 == 91)
+                                                        else if (p1 == 91)
                                                             ad = 26;
-                                                        else if (t2 == 91)
+                                                        else if (p2 == 91)
                                                             ad = 26;
                                                     }
                                                     else if (nu == 2)
                                                     {
-                                                        if (t1 == 92)
+                                                        if (p1 == 92)
                                                             ad = 24;
-                                                        else if (t2 == 92)
+                                                        else if (p2 == 92)
                                                             ad = 24;
-                                                        else if (t1 == 91)
+                                                        else if (p1 == 91)
                                                             ad = 28;
-                                                        else if (t2 == 91)
+                                                        else if (p2 == 91)
                                                             ad = 28;
                                                     }
                                                     token = nexttoken(text, ref inputpc);
@@ -5322,7 +5322,7 @@ namespace Bralevan
                     }
                     //labels
                 }
-                else if (temp == 'u')
+                else if (ttype == 'u')
                 {
                     token = nexttoken(text, ref inputpc);
                     if (token == ":")
@@ -5342,7 +5342,7 @@ namespace Bralevan
                         errormessage(token, "Label", "miss \":\"", 1);
                     }
                 }
-                else if (temp == 'e')
+                else if (ttype == 'e')
                     endlinecount++;
             }
             #region errormessage

@@ -9,7 +9,7 @@ namespace Bralevan
         labtab[] tab;
 		private byte[] program;
 		private int inputpc = 0;
-        public int t1 = 0, t2 = 0;
+        public int p1 = 0, p2 = 0;
 		private int error = 0;
 		private int pc = 0;
 		private int endlinecount = 0;
@@ -19,8 +19,8 @@ namespace Bralevan
         public BralevanCompilerCore(string code, int pa1 = 0, int pa2 = 0)
 		{
 			text = code;
-            t1 = pa1;
-            t2 = pa2;
+            p1 = pa1;
+            p2 = pa2;
 			errorMessage = "";
 			program = new byte[8000];
             tab = new labtab[300];
